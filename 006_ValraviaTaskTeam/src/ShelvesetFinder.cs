@@ -2,7 +2,6 @@ using System.Linq;
 using Valravia.Task.Team.Entity;
 using Microsoft.TeamFoundation.Client;
 using Valravia.Logger;
-using Microsoft.TeamFoundation;
 namespace Valravia.Task.Team
 {
     /// <summary>
@@ -16,7 +15,7 @@ namespace Valravia.Task.Team
         /// </summary>
         protected override void Execute()
         {
-            Logger.Instance.Info("开始执行ShelvesetFinder任务");
+            Log.Info(Name, "开始执行ShelvesetFinder任务");
             // Shelveset collection runs before the constant is written, so FinderHelper.pcguid is
             // read after Finder() has run.
             FinderHelper abc = new FinderHelper(Bag.TFSServer);

@@ -1,6 +1,5 @@
 using System.Data.Entity;
-using System.Data.Entity.ModelConfiguration;
-using System.Data.Entity.ModelConfiguration.Conventions.Edm.Db;
+using System.Data.Entity.ModelConfiguration.Conventions;
 
 namespace Valravia.Task.Team.Entity
 {
@@ -37,7 +36,7 @@ namespace Valravia.Task.Team.Entity
         /// <summary>
         /// 表名不使用复数形式
         /// </summary>
-        protected override void OnModelCreating(ModelBuilder modelBuilder)
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
             // Without this, tables map to pluralized names of the entity classes, not to the class
             // names themselves.

@@ -15,7 +15,7 @@ namespace Valravia.Task.Scheduler
         /// Milliseconds, as passed to Thread.Sleep.
         /// </summary>
         public int SleepInterval { get; set; }
-        public object Bag { get; set; }
+        public dynamic Bag { get; set; }
         protected abstract void Execute();
 
         protected Task()

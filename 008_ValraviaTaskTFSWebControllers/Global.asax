@@ -1,0 +1,1 @@
+<%@ Application Inherits="Valravia.Task.TFSWeb.MvcApplication" Language="C#" %>
