@@ -22,9 +22,10 @@ namespace Valravia.Task.Common
                                          {
                                              try
                                              {
-                                                 // Exceptions thrown while building the message, such
-                                                 // as a malformed From address, skip the flag updates
-                                                 // and leave the row unsent for the next run.
+                                                 // Exceptions thrown while building or sending the
+                                                 // message, such as a malformed From address or an
+                                                 // unreachable server, skip the flag updates and leave
+                                                 // the row unsent for the next run.
                                                  SendEmailInternal(p);
                                                  p.IsSent = true;
                                                  p.SentTime = DateTime.Now;
@@ -93,6 +94,7 @@ namespace Valravia.Task.Common
             msg.BodyEncoding = System.Text.Encoding.UTF8;
             msg.IsBodyHtml = true;
             msg.Body = mail.Body;
+            msg.Priority = (MailPriority)mail.Priority;
 
             try
             {
@@ -103,6 +105,7 @@ namespace Valravia.Task.Common
             catch (Exception ex)
             {
                 Log.Info("Smtp", ex.Message);
+                throw;
             }
         }
     }

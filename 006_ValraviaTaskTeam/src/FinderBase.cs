@@ -174,9 +174,9 @@ namespace Valravia.Task.Team
                         tfsDB.ShelveInfos.Add(shelveInfo);
                     }
                 }
-                // While the table is still empty, the set is added a second time if it was already
-                // added above, since nothing is saved until after this check.
-                if (tfsDB.ShelveInfos.ToList().Count == 0)
+                // Only a set that was not added above is added here, so the first set of an empty
+                // table is not added twice before the save.
+                else if (tfsDB.ShelveInfos.ToList().Count == 0)
                 {
                     ShelveInfo shelveInfo = CreateShelveInfo(set);
                     if (shelveInfo != null)
@@ -221,13 +221,18 @@ namespace Valravia.Task.Team
 
             string comment = s.Comment == null ? "Unwrite" : s.Comment;
 
+            // A shelveset with no check-in note named exactly "Code Reviewer" is not recorded.
+            var reviewer = s.CheckinNote.Values.FirstOrDefault(p => p.Name == "Code Reviewer");
+            if (reviewer == null)
+            {
+                return null;
+            }
 
             info.Name = s.Name;
             info.Owner = s.OwnerName;
             info.CreateTime = s.CreationDate;
             info.Comment = s.Comment == null ? "Unwrite" : s.Comment;
-            // Throws if the shelveset has no check-in note named exactly "Code Reviewer".
-            info.CodeReviewer = s.CheckinNote.Values.First(p => p.Name == "Code Reviewer").Value;
+            info.CodeReviewer = reviewer.Value;
             info.ChangeList = CreateChangeList(s);
             info.WorkItem = workInfo;
             info.IsApproved = false;

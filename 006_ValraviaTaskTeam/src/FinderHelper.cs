@@ -65,8 +65,9 @@ namespace Valravia.Task.Team
                         FeedBackToApplicant(tfsDB.ShelveInfoes.Where(p => p.IsApproved == true && p.IsAlreadyFeedBackToAapplicant == false && p.IsNeedFeedBackToAapplicant == true).ToArray());
                 }
             }
-            catch (ArgumentNullException)
+            catch (ArgumentNullException ex)
             {
+                Log.Exception("ArgumentNullException", ex);
             }
             catch (Exception ex)
             {
@@ -127,12 +128,17 @@ namespace Valravia.Task.Team
                         // unmarked.
                         var codeReviewerEmail = tfsDB.EmployeesInfoes.Where(p => p.EnglishName.Equals(item.CodeReviewer)).First().Email;
                         // get user email by item.Owner
-                        var applicantEmail = tfsDB.EmployeesInfoes.Where(p => item.Owner.Contains(p.Alias)).First().Email;
+                        var applicantEmail = tfsDB.EmployeesInfoes.Where(p => item.Owner.Contains(p.Alias)).Select(p => p.Email).FirstOrDefault();
                         var feedbackInfo = item.Comment;
-                        if (isPass)
-                            SmtpHelper.SendEmail("Your Shelve " + FeedBackInfo + "Pass", "Congratulations to you!", codeReviewerEmail, applicantEmail);
-                        else
-                            SmtpHelper.SendEmail("Your Shelve " + FeedBackInfo + "Pass", "You Should Reshelve.", codeReviewerEmail, applicantEmail);
+                        // An applicant who is not on the staff gets no mail; the record is marked
+                        // all the same.
+                        if (applicantEmail != null)
+                        {
+                            if (isPass)
+                                SmtpHelper.SendEmail("Your Shelve " + FeedBackInfo + "Pass", "Congratulations to you!", codeReviewerEmail, applicantEmail);
+                            else
+                                SmtpHelper.SendEmail("Your Shelve " + FeedBackInfo + "Pass", "You Should Reshelve.", codeReviewerEmail, applicantEmail);
+                        }
                         // Marked only after the email call returns, so a failed send is tried
                         // again on the next run.
                         item.IsAlreadyFeedBackToAapplicant = true;
@@ -160,12 +166,12 @@ namespace Valravia.Task.Team
         {
             // A shelveset is deleted when its creation date is on or before now minus timeDay
             // days. For example, if timeDay is 30 and the current date is the 31st, anything
-            // created on or before the 1st is deleted. Server errors are not caught here, so they
-            // end Finder's run.
+            // created on or before the 1st is deleted, unless its record still waits for review or
+            // for its check-in. Server errors are not caught here, so they end Finder's run.
             foreach (var item in sets)
             {
                 DateTime selectDay = DateTime.Now.AddDays(-timeDay);
-                if (item.CreationDate <= selectDay)
+                if (item.CreationDate <= selectDay && !tfsDB.ShelveInfoes.Any(p => p.Name == item.Name && p.Owner == item.OwnerName && p.CreateTime == item.CreationDate && !p.IsAlreadyCheckin && (!p.IsApproverCheck || p.IsApproved)))
                 {
                     server.DeleteShelveset(item);
                 }
@@ -264,15 +270,19 @@ namespace Valravia.Task.Team
             }
         }
         /// <summary>
-        /// Throws InvalidOperationException if the shelveset has no "Code Reviewer" check-in note.
-        /// SaveShelveSet catches it as a general exception, so that shelveset and all the ones
-        /// after it in the array are not saved on this run.
+        /// Returns null if the shelveset has no "Code Reviewer" check-in note, so SaveShelveSet
+        /// skips it and goes on with the next one.
         /// </summary>
         public ShelveInfo CreateShelveInfo(Shelveset s)
         {
             ShelveInfo shelve = new ShelveInfo();
 
-            string reviewer = s.CheckinNote.Values.First(p => p.Name == "Code Reviewer").Value;
+            var note = s.CheckinNote.Values.FirstOrDefault(p => p.Name == "Code Reviewer");
+            if (note == null)
+            {
+                return null;
+            }
+            string reviewer = note.Value;
             string comment = s.Comment == null ? "Unwrite" : s.Comment;
             //Code Reviewer
             shelve.Name = s.Name;

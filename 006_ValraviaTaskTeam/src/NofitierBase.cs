@@ -23,8 +23,8 @@ namespace Valravia.Task.Team
         public static Email Notify(ShelveInfo s)
         {
 
-            // Delegates entirely to ReturnEmail, so a caller gets null whenever a recipient was
-            // resolved and the built email otherwise.
+            // Delegates entirely to ReturnEmail, so a caller gets the built email whenever a
+            // recipient was resolved and null otherwise.
             return ReturnEmail(s);
         }
 
@@ -37,9 +37,9 @@ namespace Valravia.Task.Team
 
             Email newEmail = new Email(); 
 
-            // To is only assigned after a reviewer's address is found, so this branch discards
-            // every fully built email and returns only the empty one.
-            if (email.To != null)
+            // To is only assigned after a reviewer's address is found, so an email without one is
+            // not returned.
+            if (email.To == null)
             {
 
                 newEmail = null;
@@ -92,10 +92,9 @@ namespace Valravia.Task.Team
                       string[] workItemList = s.WorkItem.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                       for (int i = 0; i < workItemList.Length; i++)
                       {
-                          string[] workItemAtt = workItemList[i].Split(',');
-                          // The link template gets the id twice and the title once; a title
-                          // containing a comma is cut at the first comma, and an entry without one
-                          // throws.
+                          string[] workItemAtt = workItemList[i].Split(new char[] { ',' }, 2);
+                          // The link template gets the id twice and the title once; only the first
+                          // comma separates them, so a title keeps its own commas.
                           string oneLink = String.Format(link, workItemAtt[0], workItemAtt[0], workItemAtt[1]);
 
                           // The separator goes between links only, so the last link has no
@@ -140,7 +139,8 @@ namespace Valravia.Task.Team
                     email.Bcc = "review-archive@mail.example";
                     email.Body = emailBody;
                     //通过程序存储调用代码
-                    var p = db.EmployeesInfoes.First(p1 => s.Owner.Contains(p1.Ad4Account));
+                    // An owner who is not on the staff gets no copy and no reply.
+                    var p = db.EmployeesInfoes.FirstOrDefault(p1 => s.Owner.Contains(p1.Ad4Account)) ?? new EmployeesInfo();
                     email.Cc = "lead.one@mail.example;lead.two@mail.example;"+p.Email;
                     email.CreatedTime = DateTime.Now;
                     email.From = @"noreply@tfs-server.example";

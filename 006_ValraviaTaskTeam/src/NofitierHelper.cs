@@ -95,10 +95,14 @@ namespace Valravia.Task.Team
                     email = null;
                     //Query the owner of the shelve
                     //send the exception email  to the owner.
-                    var to = tfsDB.EmployeesInfoes.Where(p => s.Owner.Contains(p.Alias)).FirstOrDefault().Email;
-                    SmtpHelper.SendEmail("You Type A Invailid Code Reviewer:" + codeReviewer,
-                                  "You Type A Invailid Code Reviewer:" + WebUtility.HtmlEncode(codeReviewer)+"<Br/> You Should Delete The Invalid Shelve And Then Reshelve.Thanks!",
-                                 "notifier-admin@example.com", to);
+                    var to = tfsDB.EmployeesInfoes.Where(p => s.Owner.Contains(p.Alias)).Select(p => p.Email).FirstOrDefault();
+                    //An owner who is not on the staff gets no warning.
+                    if (to != null)
+                    {
+                        SmtpHelper.SendEmail("You Type A Invailid Code Reviewer:" + codeReviewer,
+                                      "You Type A Invailid Code Reviewer:" + WebUtility.HtmlEncode(codeReviewer)+"<Br/> You Should Delete The Invalid Shelve And Then Reshelve.Thanks!",
+                                     "notifier-admin@example.com", to);
+                    }
                   
                 }
                 else
@@ -111,8 +115,8 @@ namespace Valravia.Task.Team
                     //Set the email variable.
                     email.Bcc = "notifier-admin@example.com";
                     email.Body = newBody;
-                    //Query the owner
-                    var ownerInfo = db.EmployeesInfoes.Where(p => s.Owner.Contains(p.Alias)).First();
+                    //Query the owner; one who is not on the staff gets no copy and no reply.
+                    var ownerInfo = db.EmployeesInfoes.Where(p => s.Owner.Contains(p.Alias)).FirstOrDefault() ?? new Employee { Email = "" };
                     //Set the email Ccs
                     email.Cc = "review-lead-one@example.com;review-lead-two@example.com;" + ownerInfo.Email;
                     email.CreatedTime = DateTime.Now;

@@ -140,7 +140,13 @@ namespace Valravia.Task.TFSWeb.Controllers
             try
             {
                 var shelve = TfsDB.ShelveInfoes.Find(id);
-                if (TryUpdateModel(shelve))
+                // Only the shelveset's reviewer may approve or reject it.
+                if (shelve.CodeReviewer != ReturnWorker().EnglishName)
+                {
+                    return new HttpStatusCodeResult(403);
+                }
+                // Only the form's own fields are taken from the request.
+                if (TryUpdateModel(shelve, new[] { "ApplyComment", "IsNeedFeedBackToAapplicant" }))
                 {
                     string value = Request.Form["Approve"] as string;
                     if (value.Equals("1"))
@@ -171,6 +177,18 @@ namespace Valravia.Task.TFSWeb.Controllers
             string name = User.Identity.Name.ToLower();
             var worker = TfsDB.EmployeesInfoes.First(p => p.EnglishName.ToLower().Equals(name) || name.Contains(p.Alias.ToLower()) || p.Name.ToLower().Equals(name.ToLower()) || p.Pinyin.ToLower().Equals(name.ToLower()) || p.Email.ToLower().Equals(name.ToLower()));
             return worker;
+        }
+
+        /// <summary>
+        /// Disposes the database context with the controller.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                TfsDB.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

@@ -10,9 +10,11 @@ namespace Valravia.Task.TFSWeb.Controllers
     {
         public ActionResult Index()
         {
-            TfsAutoNotifyEntities TfsDB = new TfsAutoNotifyEntities();
-            var data = TfsDB.EmployeesInfoes.OrderBy(p => p.Name).ToList();
-            return View(data);      
+            using (TfsAutoNotifyEntities TfsDB = new TfsAutoNotifyEntities())
+            {
+                var data = TfsDB.EmployeesInfoes.OrderBy(p => p.Name).ToList();
+                return View(data);      
+            }
         }
     }
 }

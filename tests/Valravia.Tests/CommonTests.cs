@@ -54,6 +54,13 @@ namespace Valravia.Tests
             }
             dynamic bag = new ExpandoObject();
             bag.SmtpServer = "127.0.0.1";
+
+            // No server listens yet: the mail stays unsent for the next run.
+            Execute(new EmailSender { Name = "EmailSender", Bag = bag });
+            using (var db = new EmailContext())
+            {
+                Assert.False(db.Emails.Single(p => p.Subject == "Review").IsSent);
+            }
             var before = DateTime.Now;
 
             using (var smtp = new SmtpListener())

@@ -38,13 +38,13 @@ namespace Valravia.Tests
         }
 
         /// <summary>
-        /// Records a shelveset owned by CORP\alice, as the finder does.
+        /// Records a shelveset, by default owned by CORP\alice, as the finder does.
         /// </summary>
-        protected static ShelveInfo AddShelveset(string name, string reviewer, bool reviewed = false)
+        protected static ShelveInfo AddShelveset(string name, string reviewer, bool reviewed = false, string owner = @"CORP\alice")
         {
             using (var db = new TfsAutoNotifyEntities())
             {
-                var shelveset = new ShelveInfo { Name = name, Owner = @"CORP\alice", CreateTime = DateTime.Now, Comment = "Please review", CodeReviewer = reviewer, ApplyComment = "Before Code Review", AddToSQLTime = DateTime.Now, IsApproverCheck = reviewed };
+                var shelveset = new ShelveInfo { Name = name, Owner = owner, CreateTime = DateTime.Now, Comment = "Please review", CodeReviewer = reviewer, ApplyComment = "Before Code Review", AddToSQLTime = DateTime.Now, IsApproverCheck = reviewed };
                 db.ShelveInfoes.Add(shelveset);
                 db.SaveChanges();
                 return shelveset;

@@ -3,7 +3,6 @@ using System.Dynamic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
-using Valravia.Logger.Entity;
 using Valravia.Task.Common.Entity;
 using Valravia.Task.Team;
 using Valravia.Task.Team.Entity;
@@ -45,39 +44,44 @@ namespace Valravia.Tests
         [Fact]
         public void Finder_DeletesShelvesetsOlderThan30DaysFromTheServer()
         {
-            WriteCollection(Shelveset("Old work", 31, "Bob", ""), Shelveset("New work", 29, "Bob", ""));
+            WriteCollection(Shelveset("Old work", 31, "Bob", ""), Shelveset("Old waiting", 40, "Bob", ""), Shelveset("New work", 29, "Bob", ""));
 
+            // Recorded, but still waiting for review: none is deleted.
             Execute(Finder());
-
             using (var db = new TfsAutoNotifyEntities())
             {
-                Assert.Equal(2, db.ShelveInfoes.Count());
+                Assert.Equal(3, db.ShelveInfoes.Count());
+                db.ShelveInfoes.Single(p => p.Name == "Old work").IsApproverCheck = true;
+                db.SaveChanges();
             }
-            Assert.Equal(new[] { "New work" }, XDocument.Load("collection.xml").Root.Elements("shelveset").Select(p => (string)p.Attribute("name")));
+            Execute(Finder());
+
+            Assert.Equal(new[] { "Old waiting", "New work" }, XDocument.Load("collection.xml").Root.Elements("shelveset").Select(p => (string)p.Attribute("name")));
         }
 
         [Fact]
         public void Finder_ChecksInAnApprovedShelvesetAndMailsTheApplicant()
         {
-            WriteCollection(Shelveset("Fix login", 1, "Bob", ""));
+            // The owner of the first is not on the staff: no mail tells her.
+            WriteCollection(Shelveset("Carol work", 2, "Bob", "").Replace(@"CORP\alice", @"CORP\carol"), Shelveset("Fix login", 1, "Bob", ""));
             Execute(Finder());
             using (var db = new TfsAutoNotifyEntities())
             {
-                var shelveset = db.ShelveInfoes.Single();
-                shelveset.IsApproved = true;
-                shelveset.IsNeedFeedBackToAapplicant = true;
+                foreach (var shelveset in db.ShelveInfoes)
+                {
+                    shelveset.IsApproved = true;
+                    shelveset.IsNeedFeedBackToAapplicant = true;
+                }
                 db.SaveChanges();
             }
 
             Execute(Finder());
 
-            var checkin = XDocument.Load("collection.xml").Root.Element("checkin");
+            var checkin = XDocument.Load("collection.xml").Root.Elements("checkin").Last();
             Assert.Equal(new[] { "Fix login", @"CORP\alice" }, new[] { (string)checkin.Attribute("name"), (string)checkin.Attribute("owner") });
             using (var db = new TfsAutoNotifyEntities())
             {
-                var shelveset = db.ShelveInfoes.Single();
-                Assert.True(shelveset.IsAlreadyCheckin);
-                Assert.True(shelveset.IsAlreadyFeedBackToAapplicant);
+                Assert.True(db.ShelveInfoes.All(p => p.IsAlreadyCheckin && p.IsAlreadyFeedBackToAapplicant));
             }
             using (var db = new EmailContext())
             {
@@ -90,23 +94,21 @@ namespace Valravia.Tests
         [Fact]
         public void Finder_DoesNotRecordAShelvesetWithoutACodeReviewerNote()
         {
-            WriteCollection(Shelveset("No reviewer", 1, null, ""));
+            WriteCollection(Shelveset("No reviewer", 1, null, ""), Shelveset("Fix login", 2, "Bob", ""));
 
             Execute(Finder());
 
             using (var db = new TfsAutoNotifyEntities())
             {
-                Assert.Equal(0, db.ShelveInfoes.Count());
-            }
-            using (var db = new LogContext())
-            {
-                Assert.Equal("Exception", db.Logs.Single(p => p.TaskName == "SaveShelveSet").Verb);
+                Assert.Equal(new[] { "Fix login" }, db.ShelveInfoes.Select(p => p.Name));
             }
         }
 
         [Fact]
         public void Notifier_MailsTheReviewerOfANewShelveset()
         {
+            // The owner of the first is not on the staff: the reviewer is mailed all the same.
+            AddShelveset("Carol's work", "bob", owner: @"CORP\carol");
             var shelveset = AddShelveset("Fix login", "bob");
             using (var db = new TfsAutoNotifyEntities())
             {
@@ -118,7 +120,8 @@ namespace Valravia.Tests
 
             using (var db = new EmailContext())
             {
-                var mail = db.Emails.Single();
+                Assert.Equal("", db.Emails.Single(p => p.Subject.EndsWith("Carol's work")).ReplyTo);
+                var mail = db.Emails.Single(p => p.Subject.EndsWith("Fix login"));
                 Assert.Equal("bob@example.com", mail.To);
                 Assert.Contains("alice@example.com", mail.Cc.Split(';'));
                 Assert.Equal("alice@example.com", mail.ReplyTo);
@@ -129,7 +132,8 @@ namespace Valravia.Tests
             }
             using (var db = new TfsAutoNotifyEntities())
             {
-                var notified = db.ShelveInfoes.Single();
+                Assert.True(db.ShelveInfoes.Single(p => p.Name == "Carol's work").IsCheck);
+                var notified = db.ShelveInfoes.Single(p => p.Name == "Fix login");
                 Assert.True(notified.IsCheck);
                 Assert.Equal("Bob", notified.CodeReviewer);
             }
@@ -138,6 +142,8 @@ namespace Valravia.Tests
         [Fact]
         public void Notifier_WarnsTheOwnerOfAnUnknownReviewer()
         {
+            // An owner who is not on the staff gets no warning.
+            AddShelveset("Carol's work", "nobody", owner: @"CORP\carol");
             AddShelveset("Fix login", "nobody");
 
             Execute(Notifier());
@@ -150,7 +156,7 @@ namespace Valravia.Tests
             }
             using (var db = new TfsAutoNotifyEntities())
             {
-                Assert.True(db.ShelveInfoes.Single().IsCheck);
+                Assert.True(db.ShelveInfoes.All(p => p.IsCheck));
             }
         }
 

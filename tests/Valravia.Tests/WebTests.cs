@@ -54,18 +54,22 @@ namespace Valravia.Tests
         {
             var approved = AddShelveset("Good", "Bob").ShelvesetId;
             var rejected = AddShelveset("Bad", "Bob").ShelvesetId;
+            var alices = AddShelveset("Alice's to review", "Alice").ShelvesetId;
 
             Approve(approved, "1", "Looks good");
             Approve(rejected, "0", "Needs tests");
+            var form = new FormCollection { { "Approve", "1" } };
+            Assert.Equal(403, ((HttpStatusCodeResult)SignedIn("bob", form).Approve(alices, form)).StatusCode);
 
             using (var db = new TfsAutoNotifyEntities())
             {
                 var good = db.ShelveInfoes.Find(approved);
-                Assert.True(good.IsApproved && good.IsApproverCheck && good.IsNeedFeedBackToAapplicant);
+                Assert.True(good.IsApproved && good.IsApproverCheck && good.IsNeedFeedBackToAapplicant && !good.IsAlreadyCheckin);
                 Assert.Equal("Looks good", good.ApplyComment);
                 var bad = db.ShelveInfoes.Find(rejected);
                 Assert.True(!bad.IsApproved && bad.IsApproverCheck);
                 Assert.Equal("Needs tests", bad.ApplyComment);
+                Assert.False(db.ShelveInfoes.Find(alices).IsApproverCheck);
             }
         }
 
@@ -85,7 +89,8 @@ namespace Valravia.Tests
 
         private static void Approve(int id, string approve, string comment)
         {
-            var form = new FormCollection { { "Approve", approve }, { "ApplyComment", comment }, { "IsNeedFeedBackToAapplicant", "true" } };
+            // IsAlreadyCheckin is not on the form, and is not taken from it.
+            var form = new FormCollection { { "Approve", approve }, { "ApplyComment", comment }, { "IsNeedFeedBackToAapplicant", "true" }, { "IsAlreadyCheckin", "true" } };
             var result = (RedirectToRouteResult)SignedIn("bob", form).Approve(id, form);
             Assert.Equal("Index", result.RouteValues["action"]);
         }

@@ -57,21 +57,21 @@ namespace Valravia.Task.Common.Entity
         }
 
         [ShadowingAttribute("Emails")]
-        public DbSet<Email_Accessor> Emails
+        internal DbSet<Email> Emails
         {
             [ShadowingAttribute("get_Emails@0")]
             get
             {
                 object obj1 = m_privateObject.Invoke("get_Emails", new Type[0], new object[0]);
                 // The check is made on the real set type DbSet<Email>, which is not a BaseShadow
-                // subclass, so the raw object is returned without wrapping.
+                // subclass, so the real set is returned without wrapping.
                 Type type1 = typeof(DbSet<Email>);
                 if (type1.IsSubclassOf(typeof(BaseShadow)))
                 {
                     obj1 = type1.GetMethod("AttachShadow").Invoke(null, new object[] {
                                 obj1});
                 }
-                return ((DbSet<Email_Accessor>)(obj1));
+                return ((DbSet<Email>)(obj1));
             }
             [ShadowingAttribute("set_Emails@1")]
             set

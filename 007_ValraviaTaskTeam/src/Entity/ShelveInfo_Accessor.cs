@@ -357,10 +357,10 @@ namespace Valravia.Task.Team.Entity
         
         
         /// <summary>
-        /// Returns the linked changesets as a list of shadows by casting the reflected list.
+        /// Returns the linked changesets as the record's own list.
         /// </summary>
         [ShadowingAttribute("ChangeSetInfoes")]
-        public virtual System.Collections.Generic.List<ChangesetInfo_Accessor> ChangeSetInfoes
+        public virtual System.Collections.Generic.List<ChangesetInfo> ChangeSetInfoes
         {
             [ShadowingAttribute("get_ChangeSetInfoes@0")]
             get
@@ -378,27 +378,25 @@ namespace Valravia.Task.Team.Entity
                                 shadowingExpressionResult};
                     shadowingExpressionResult = attachShadowListargs.Invoke(null, attachShadowListargsArgs);
                 }
-                // List<ChangesetInfo> and List<ChangesetInfo_Accessor> are unrelated types, so a
-                // non-null list makes this cast throw; only a null list comes through.
-                return ((System.Collections.Generic.List<ChangesetInfo_Accessor>)(shadowingExpressionResult));
+                return ((System.Collections.Generic.List<ChangesetInfo>)(shadowingExpressionResult));
             }
             [ShadowingAttribute("set_ChangeSetInfoes@1")]
             set
             {
-                // The set method is looked up with parameter type List<ChangesetInfo>; a shadow
-                // list passed unchanged does not match it, and the invoke fails.
+                // The set method is looked up with parameter type List<ChangesetInfo>, the type of
+                // the list passed.
                 m_privateObject.Invoke("set_ChangeSetInfoes", new Type[] {
                             typeof(System.Collections.Generic.List<ChangesetInfo>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Collections.Generic.List<ChangesetInfo_Accessor>) ? (System.Object)(((System.Collections.Generic.List<ChangesetInfo_Accessor>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Collections.Generic.List<ChangesetInfo>) ? (System.Object)(((System.Collections.Generic.List<ChangesetInfo>)(value))) : (System.Object)(value))});
             }
         }
         
         
         /// <summary>
-        /// Same pattern as ChangeSetInfoes: only a null list survives the cast.
+        /// Same pattern as ChangeSetInfoes, for the linked work items.
         /// </summary>
         [ShadowingAttribute("WorkItemInfoes")]
-        public virtual System.Collections.Generic.List<WorkItemInfo_Accessor> WorkItemInfoes
+        public virtual System.Collections.Generic.List<WorkItemInfo> WorkItemInfoes
         {
             [ShadowingAttribute("get_WorkItemInfoes@0")]
             get
@@ -414,14 +412,14 @@ namespace Valravia.Task.Team.Entity
                                 shadowingExpressionResult};
                     shadowingExpressionResult = attachShadowListargs.Invoke(null, attachShadowListargsArgs);
                 }
-                return ((System.Collections.Generic.List<WorkItemInfo_Accessor>)(shadowingExpressionResult));
+                return ((System.Collections.Generic.List<WorkItemInfo>)(shadowingExpressionResult));
             }
             [ShadowingAttribute("set_WorkItemInfoes@1")]
             set
             {
                 m_privateObject.Invoke("set_WorkItemInfoes", new Type[] {
                             typeof(System.Collections.Generic.List<WorkItemInfo>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Collections.Generic.List<WorkItemInfo_Accessor>) ? (System.Object)(((System.Collections.Generic.List<WorkItemInfo_Accessor>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Collections.Generic.List<WorkItemInfo>) ? (System.Object)(((System.Collections.Generic.List<WorkItemInfo>)(value))) : (System.Object)(value))});
             }
         }
         #endregion

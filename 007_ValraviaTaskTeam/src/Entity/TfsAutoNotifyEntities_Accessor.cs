@@ -98,10 +98,10 @@ namespace Valravia.Task.Team.Entity
         
         
         /// <summary>
-        /// Returns the context's set as a shadow-typed set by casting the reflected result.
+        /// Returns the context's set of the real entity type.
         /// </summary>
         [ShadowingAttribute("ShelveInfoes")]
-        public DbSet<ShelveInfo_Accessor> ShelveInfoes
+        public DbSet<ShelveInfo> ShelveInfoes
         {
             [ShadowingAttribute("get_ShelveInfoes@0")]
             get
@@ -109,7 +109,7 @@ namespace Valravia.Task.Team.Entity
                 System.Object shadowingExpressionResult = m_privateObject.Invoke("get_ShelveInfoes", new Type[] {}, new object[] {});
                 Type typeDbSetShelveInfo = typeof(DbSet<ShelveInfo>);
                 // DbSet of the real entity never derives from BaseShadow, so this branch is not
-                // taken and the raw set reaches the cast below.
+                // taken and the real set is returned.
                 if (typeDbSetShelveInfo.IsSubclassOf(typeof(BaseShadow)))
                 {
                     // Invoke the static method AttachShadow on the generated shadow for type parameter T.
@@ -118,29 +118,25 @@ namespace Valravia.Task.Team.Entity
                                 shadowingExpressionResult};
                     shadowingExpressionResult = attachShadowMargs.Invoke(null, attachShadowMargsArgs);
                 }
-                // The cast is from DbSet<ShelveInfo> to DbSet<ShelveInfo_Accessor>, unrelated
-                // generic types, so it throws InvalidCastException whenever the getter returns a
-                // non-null set; only null gets through.
-                return ((DbSet<ShelveInfo_Accessor>)(shadowingExpressionResult));
+                return ((DbSet<ShelveInfo>)(shadowingExpressionResult));
             }
             [ShadowingAttribute("set_ShelveInfoes@1")]
             set
             {
-                // A shadow value is unwrapped to its target before passing, while any other value
-                // goes through unchanged and must already fit DbSet<ShelveInfo>, or the invoke
-                // fails on an argument type mismatch.
+                // A shadow value is unwrapped to its target before passing, while a set of the
+                // real entity type goes through unchanged.
                 m_privateObject.Invoke("set_ShelveInfoes", new Type[] {
                             typeof(System.Data.Entity.DbSet<ShelveInfo>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<ShelveInfo_Accessor>) ? (System.Object)(((System.Data.Entity.DbSet<ShelveInfo_Accessor>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<ShelveInfo>) ? (System.Object)(((System.Data.Entity.DbSet<ShelveInfo>)(value))) : (System.Object)(value))});
             }
         }
         
         
         /// <summary>
-        /// Same pattern as ShelveInfoes: only a null set survives the cast to the shadow-typed set.
+        /// Same pattern as ShelveInfoes, for the employee set.
         /// </summary>
         [ShadowingAttribute("EmployeesInfoes")]
-        public DbSet<Employee_Accessor> EmployeesInfoes
+        public DbSet<Employee> EmployeesInfoes
         {
             [ShadowingAttribute("get_EmployeesInfoes@0")]
             get
@@ -155,14 +151,14 @@ namespace Valravia.Task.Team.Entity
                                 shadowingExpressionResult};
                     shadowingExpressionResult = attachShadowMargs.Invoke(null, attachShadowMargsArgs);
                 }
-                return ((DbSet<Employee_Accessor>)(shadowingExpressionResult));
+                return ((DbSet<Employee>)(shadowingExpressionResult));
             }
             [ShadowingAttribute("set_EmployeesInfoes@1")]
             set
             {
                 m_privateObject.Invoke("set_EmployeesInfoes", new Type[] {
                             typeof(System.Data.Entity.DbSet<Employee>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<Employee_Accessor>) ? (System.Object)(((System.Data.Entity.DbSet<Employee_Accessor>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<Employee>) ? (System.Object)(((System.Data.Entity.DbSet<Employee>)(value))) : (System.Object)(value))});
             }
         }
         
@@ -171,7 +167,7 @@ namespace Valravia.Task.Team.Entity
         /// Same pattern as ShelveInfoes, for the changeset set.
         /// </summary>
         [ShadowingAttribute("ChangeSetInfoes")]
-        public DbSet<ChangesetInfo_Accessor> ChangeSetInfoes
+        public DbSet<ChangesetInfo> ChangeSetInfoes
         {
             [ShadowingAttribute("get_ChangeSetInfoes@0")]
             get
@@ -186,14 +182,14 @@ namespace Valravia.Task.Team.Entity
                                 shadowingExpressionResult};
                     shadowingExpressionResult = attachShadowMargs.Invoke(null, attachShadowMargsArgs);
                 }
-                return ((DbSet<ChangesetInfo_Accessor>)(shadowingExpressionResult));
+                return ((DbSet<ChangesetInfo>)(shadowingExpressionResult));
             }
             [ShadowingAttribute("set_ChangeSetInfoes@1")]
             set
             {
                 m_privateObject.Invoke("set_ChangeSetInfoes", new Type[] {
                             typeof(System.Data.Entity.DbSet<ChangesetInfo>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<ChangesetInfo_Accessor>) ? (System.Object)(((System.Data.Entity.DbSet<ChangesetInfo_Accessor>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<ChangesetInfo>) ? (System.Object)(((System.Data.Entity.DbSet<ChangesetInfo>)(value))) : (System.Object)(value))});
             }
         }
         
@@ -202,7 +198,7 @@ namespace Valravia.Task.Team.Entity
         /// Same pattern as ShelveInfoes, for the work item set.
         /// </summary>
         [ShadowingAttribute("WorkItemInfoes")]
-        public DbSet<WorkItemInfo_Accessor> WorkItemInfoes
+        public DbSet<WorkItemInfo> WorkItemInfoes
         {
             [ShadowingAttribute("get_WorkItemInfoes@0")]
             get
@@ -217,14 +213,14 @@ namespace Valravia.Task.Team.Entity
                                 shadowingExpressionResult};
                     shadowingExpressionResult = attachShadowMargs.Invoke(null, attachShadowMargsArgs);
                 }
-                return ((DbSet<WorkItemInfo_Accessor>)(shadowingExpressionResult));
+                return ((DbSet<WorkItemInfo>)(shadowingExpressionResult));
             }
             [ShadowingAttribute("set_WorkItemInfoes@1")]
             set
             {
                 m_privateObject.Invoke("set_WorkItemInfoes", new Type[] {
                             typeof(System.Data.Entity.DbSet<WorkItemInfo>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<WorkItemInfo_Accessor>) ? (System.Object)(((System.Data.Entity.DbSet<WorkItemInfo_Accessor>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<WorkItemInfo>) ? (System.Object)(((System.Data.Entity.DbSet<WorkItemInfo>)(value))) : (System.Object)(value))});
             }
         }
         
@@ -233,7 +229,7 @@ namespace Valravia.Task.Team.Entity
         /// Same pattern as ShelveInfoes, for the constant set.
         /// </summary>
         [ShadowingAttribute("Constants")]
-        public DbSet<Constant_Accessor> Constants
+        public DbSet<Constant> Constants
         {
             [ShadowingAttribute("get_Constants@0")]
             get
@@ -248,14 +244,14 @@ namespace Valravia.Task.Team.Entity
                                 shadowingExpressionResult};
                     shadowingExpressionResult = attachShadowMargs.Invoke(null, attachShadowMargsArgs);
                 }
-                return ((DbSet<Constant_Accessor>)(shadowingExpressionResult));
+                return ((DbSet<Constant>)(shadowingExpressionResult));
             }
             [ShadowingAttribute("set_Constants@1")]
             set
             {
                 m_privateObject.Invoke("set_Constants", new Type[] {
                             typeof(System.Data.Entity.DbSet<Constant>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<Constant_Accessor>) ? (System.Object)(((System.Data.Entity.DbSet<Constant_Accessor>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<Constant>) ? (System.Object)(((System.Data.Entity.DbSet<Constant>)(value))) : (System.Object)(value))});
             }
         }
         #endregion
