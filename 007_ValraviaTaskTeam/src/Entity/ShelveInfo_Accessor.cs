@@ -387,7 +387,7 @@ namespace Valravia.Task.Team.Entity
                 // the list passed.
                 m_privateObject.Invoke("set_ChangeSetInfoes", new Type[] {
                             typeof(System.Collections.Generic.List<ChangesetInfo>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Collections.Generic.List<ChangesetInfo>) ? (System.Object)(((System.Collections.Generic.List<ChangesetInfo>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : (System.Object)(value)});
             }
         }
         
@@ -419,7 +419,7 @@ namespace Valravia.Task.Team.Entity
             {
                 m_privateObject.Invoke("set_WorkItemInfoes", new Type[] {
                             typeof(System.Collections.Generic.List<WorkItemInfo>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Collections.Generic.List<WorkItemInfo>) ? (System.Object)(((System.Collections.Generic.List<WorkItemInfo>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : (System.Object)(value)});
             }
         }
         #endregion

@@ -127,7 +127,7 @@ namespace Valravia.Task.Team.Entity
                 // real entity type goes through unchanged.
                 m_privateObject.Invoke("set_ShelveInfoes", new Type[] {
                             typeof(System.Data.Entity.DbSet<ShelveInfo>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<ShelveInfo>) ? (System.Object)(((System.Data.Entity.DbSet<ShelveInfo>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : (System.Object)(value)});
             }
         }
         
@@ -158,7 +158,7 @@ namespace Valravia.Task.Team.Entity
             {
                 m_privateObject.Invoke("set_EmployeesInfoes", new Type[] {
                             typeof(System.Data.Entity.DbSet<Employee>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<Employee>) ? (System.Object)(((System.Data.Entity.DbSet<Employee>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : (System.Object)(value)});
             }
         }
         
@@ -189,7 +189,7 @@ namespace Valravia.Task.Team.Entity
             {
                 m_privateObject.Invoke("set_ChangeSetInfoes", new Type[] {
                             typeof(System.Data.Entity.DbSet<ChangesetInfo>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<ChangesetInfo>) ? (System.Object)(((System.Data.Entity.DbSet<ChangesetInfo>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : (System.Object)(value)});
             }
         }
         
@@ -220,7 +220,7 @@ namespace Valravia.Task.Team.Entity
             {
                 m_privateObject.Invoke("set_WorkItemInfoes", new Type[] {
                             typeof(System.Data.Entity.DbSet<WorkItemInfo>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<WorkItemInfo>) ? (System.Object)(((System.Data.Entity.DbSet<WorkItemInfo>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : (System.Object)(value)});
             }
         }
         
@@ -251,7 +251,7 @@ namespace Valravia.Task.Team.Entity
             {
                 m_privateObject.Invoke("set_Constants", new Type[] {
                             typeof(System.Data.Entity.DbSet<Constant>)}, new object[] {
-                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : ((value is System.Data.Entity.DbSet<Constant>) ? (System.Object)(((System.Data.Entity.DbSet<Constant>)(value))) : (System.Object)(value))});
+                            ((System.Object)(value) is BaseShadow) ? (System.Object)(((BaseShadow)((System.Object)(value))).Target) : (System.Object)(value)});
             }
         }
         #endregion
