@@ -148,7 +148,7 @@ namespace Valravia.Task.TFSWeb.Controllers
                 // Only the form's own fields are taken from the request.
                 if (TryUpdateModel(shelve, new[] { "ApplyComment", "IsNeedFeedBackToAapplicant" }))
                 {
-                    string value = Request.Form["Approve"] as string;
+                    string value = Request.Form["Approve"];
                     if (value.Equals("1"))
                     {
                         shelve.IsApproved = true;
@@ -158,7 +158,7 @@ namespace Valravia.Task.TFSWeb.Controllers
                         shelve.IsApproved = false;
                     }
                     shelve.IsApproverCheck = true;
-                    shelve.ApplyComment = Request.Form["ApplyComment"] as string;
+                    shelve.ApplyComment = Request.Form["ApplyComment"];
 
                     TfsDB.SaveChanges();
 
@@ -175,8 +175,7 @@ namespace Valravia.Task.TFSWeb.Controllers
         public Valravia.Task.Team.Entity.Employee ReturnWorker()
         {
             string name = User.Identity.Name.ToLower();
-            var worker = TfsDB.EmployeesInfoes.First(p => p.EnglishName.ToLower().Equals(name) || name.Contains(p.Alias.ToLower()) || p.Name.ToLower().Equals(name.ToLower()) || p.Pinyin.ToLower().Equals(name.ToLower()) || p.Email.ToLower().Equals(name.ToLower()));
-            return worker;
+            return TfsDB.EmployeesInfoes.First(p => p.EnglishName.ToLower().Equals(name) || name.Contains(p.Alias.ToLower()) || p.Name.ToLower().Equals(name.ToLower()) || p.Pinyin.ToLower().Equals(name.ToLower()) || p.Email.ToLower().Equals(name.ToLower()));
         }
 
         /// <summary>
