@@ -219,8 +219,6 @@ namespace Valravia.Task.Team
                 }
             }
 
-            string comment = s.Comment == null ? "Unwrite" : s.Comment;
-
             // A shelveset with no check-in note named exactly "Code Reviewer" is not recorded.
             var reviewer = s.CheckinNote.Values.FirstOrDefault(p => p.Name == "Code Reviewer");
             if (reviewer == null)
@@ -253,15 +251,15 @@ namespace Valravia.Task.Team
         /// <summary>
         /// 查询是否存在了这个shelveSet
         /// </summary>
-        /// <param name="info"></param>
+        /// <param name="name"></param>
         /// <param name="owner"></param>
         /// <param name="createTime"></param>
         /// <returns></returns>
-        public static bool IsExist(string info, string owner, DateTime createTime)
+        public static bool IsExist(string name, string owner, DateTime createTime)
         {
             // A shelveset counts as known only when name, owner and creation time all match, so a
             // re-shelved set with a new time is stored again.
-            return tfsDB.ShelveInfos.Count(p => p.Name == info && p.CreateTime == createTime && p.Owner == owner) >= 1;
+            return tfsDB.ShelveInfos.Count(p => p.Name == name && p.CreateTime == createTime && p.Owner == owner) >= 1;
         }
     }
 }

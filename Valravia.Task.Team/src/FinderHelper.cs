@@ -28,9 +28,8 @@ namespace Valravia.Task.Team
             TfsTeamProjectCollection tfs = TfsTeamProjectCollectionFactory.GetTeamProjectCollection(new Uri(uri));
             //根据TFS获取版本控制服务REFERENCE:http://msdn.microsoft.com/en-us/library/bb130170.aspx            
             versionControl = tfs.GetService<VersionControlServer>();
-            Guid guid = tfs.InstanceId;
             //set members
-            pcguid = guid.ToString();
+            pcguid = tfs.InstanceId.ToString();
 
         }
         /// <summary>
@@ -88,9 +87,7 @@ namespace Valravia.Task.Team
                 {
                     foreach (var item in sets)
                     {
-                        string name = item.Name;
-                        string owner = item.Owner;
-                        ShelvesetCheckInParameters shelveParameter = new ShelvesetCheckInParameters(name, owner);
+                        ShelvesetCheckInParameters shelveParameter = new ShelvesetCheckInParameters(item.Name, item.Owner);
                         // Finder passes false, so the server keeps the shelveset after check-in.
                         shelveParameter.DeleteShelveset = ifSuccessDelete;
                         server.CheckInShelveset(shelveParameter);
@@ -129,7 +126,6 @@ namespace Valravia.Task.Team
                         var codeReviewerEmail = tfsDB.EmployeesInfoes.Where(p => p.EnglishName.Equals(item.CodeReviewer)).First().Email;
                         // get user email by item.Owner
                         var applicantEmail = tfsDB.EmployeesInfoes.Where(p => item.Owner.Contains(p.Alias)).Select(p => p.Email).FirstOrDefault();
-                        var feedbackInfo = item.Comment;
                         // An applicant who is not on the staff gets no mail; the record is marked
                         // all the same.
                         if (applicantEmail != null)
@@ -217,8 +213,8 @@ namespace Valravia.Task.Team
                                 tfsDB.SaveChanges();
                                 // Reads the record back by the same three keys to get the id that
                                 // the database assigned.
-                                var workitem = tfsDB.ShelveInfoes.Where(p => p.Name == shelve.Name && p.CreateTime == shelve.CreateTime && p.Owner == shelve.Owner).First();//get shelveset id by database!
-                                SaveWorkItemAndChangeset(workitem, s);
+                                var record = tfsDB.ShelveInfoes.Where(p => p.Name == shelve.Name && p.CreateTime == shelve.CreateTime && p.Owner == shelve.Owner).First();//get shelveset id by database!
+                                SaveWorkItemAndChangeset(record, s);
                             }
                         }
                         tfsDB.SaveChanges();
@@ -283,7 +279,6 @@ namespace Valravia.Task.Team
                 return null;
             }
             string reviewer = note.Value;
-            string comment = s.Comment == null ? "Unwrite" : s.Comment;
             //Code Reviewer
             shelve.Name = s.Name;
             shelve.Owner = s.OwnerName;
@@ -375,11 +370,11 @@ namespace Valravia.Task.Team
         /// <summary>
         /// the shevleset is exist，for avioding duplication
         /// </summary>
-        /// <param name="info"></param>
+        /// <param name="name"></param>
         /// <param name="owner"></param>
         /// <param name="createTime"></param>
         /// <returns></returns>
-        public bool IsExist(string info, string owner, DateTime createTime)
+        public bool IsExist(string name, string owner, DateTime createTime)
         {
             // Returns true when at least one record matches the name, owner and creation time, and
             // false when the table is empty.
@@ -389,9 +384,9 @@ namespace Valravia.Task.Team
                 if (tfsDB.ShelveInfoes.ToList().Count != 0)
                 {
                     //只需要解释一次Name
-                    if (tfsDB.ShelveInfoes.Where(p => p.Name == info && p.CreateTime == createTime && p.Owner == owner).ToList().Count != 0)
+                    if (tfsDB.ShelveInfoes.Where(p => p.Name == name && p.CreateTime == createTime && p.Owner == owner).ToList().Count != 0)
                     {
-                        if (tfsDB.ShelveInfoes.Where(p => p.Name == info && p.CreateTime == createTime && p.Owner == owner).Count() >= 1) //should be math the three condition
+                        if (tfsDB.ShelveInfoes.Where(p => p.Name == name && p.CreateTime == createTime && p.Owner == owner).Count() >= 1) //should be math the three condition
                         {
                             flag = true;
                         }
