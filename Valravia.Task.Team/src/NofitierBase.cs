@@ -196,22 +196,22 @@ namespace Valravia.Task.Team
         public static bool IsWho(EmployeesInfo p, string codeReviewers)
         {
             bool inIsWho = false;
-            string codeRevie = codeReviewers.Trim();
+            string codeReview = codeReviewers.Trim();
             // Name and pinyin match by substring, so a short reviewer text can match many
             // employees; only the English name must match in full.
-            if (p.Name.Trim().Contains(codeRevie))
+            if (p.Name.Trim().Contains(codeReview))
             {
                 inIsWho = true;
             }
-            if (p.EnglishName.Trim().Equals(codeRevie, StringComparison.OrdinalIgnoreCase))
+            if (p.EnglishName.Trim().Equals(codeReview, StringComparison.OrdinalIgnoreCase))
             {
                 inIsWho = true;
             }
-            if (p.PinYin.Trim().ToLower().Contains(codeRevie.ToLower()))
+            if (p.PinYin.Trim().ToLower().Contains(codeReview.ToLower()))
             {
                 inIsWho = true;
             }
-            if (p.Ad4Account.Trim().ToUpper().Contains(codeRevie.ToUpper()))
+            if (p.Ad4Account.Trim().ToUpper().Contains(codeReview.ToUpper()))
             {
                 inIsWho = true;
             }

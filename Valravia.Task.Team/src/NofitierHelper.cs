@@ -23,8 +23,7 @@ namespace Valravia.Task.Team
         //Returns a created email by the given shelve.
         public  EmailTemplate ReturnEmail(Entity.ShelveInfo s)
         {
-            EmailTemplate email = CreateEmail(s);
-            return email;
+            return CreateEmail(s);
         }
         //Create a email with a given shelve.
         public EmailTemplate CreateEmail(Entity.ShelveInfo s)
@@ -64,18 +63,17 @@ namespace Valravia.Task.Team
                         for (int i = 0; i < length; i++)
                         {
                             var p = workItemList[i];
-                            string t = link;
                             //if not ,then we write the link in the email.
-                            string email1 = (string.Format(t, FinderHelper.pcguid, p.WorkItemId, p.WorkItemId, WebUtility.HtmlEncode(p.Title)));
+                            string workItemLink = string.Format(link, FinderHelper.pcguid, p.WorkItemId, p.WorkItemId, WebUtility.HtmlEncode(p.Title));
                             // Separators go only between links, so three items give two ",<br />"
                             // joins.
                             if (i == length - 1)
                             {
-                                workItems += email1;
+                                workItems += workItemLink;
                             }
                             else
                             {
-                                workItems += email1 + ",<br />";
+                                workItems += workItemLink + ",<br />";
                             }
                         }
                     }

@@ -18,8 +18,8 @@ namespace Valravia.Task.Team
             Log.Info(Name, "开始执行ShelvesetFinder任务");
             // Shelveset collection runs before the constant is written, so FinderHelper.pcguid is
             // read after Finder() has run.
-            FinderHelper abc = new FinderHelper(Bag.TFSServer);
-            abc.Finder();
+            FinderHelper helper = new FinderHelper(Bag.TFSServer);
+            helper.Finder();
 
             TfsAutoNotifyEntities entities = new TfsAutoNotifyEntities();
             Constant pcguid = new Constant("PCGuid", FinderHelper.pcguid);

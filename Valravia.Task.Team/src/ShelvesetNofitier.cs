@@ -23,10 +23,9 @@ namespace Valravia.Task.Team
             {
                 TfsAutoNotifyEntities tfsDB = new TfsAutoNotifyEntities();
                 //read the the configuration in TaskConfiguration.
-               var website = this.Bag.Website;
                // Must be set before the helper builds any mail, because the body template reads
                // this static field.
-               NofitierHelper.website = website;
+               NofitierHelper.website = this.Bag.Website;
 
                 //query out the unsend Shelves.
                 ShelveInfo[] sets = null;
@@ -88,25 +87,25 @@ namespace Valravia.Task.Team
         /// <summary>
         /// Returns null for null input. Empty pieces are kept, so "a;b;" gives "a", "b" and "".
         /// </summary>
-        public static List<string> SplitStr(char a,string str)
+        public static List<string> SplitStr(char separator,string str)
         {
-            List<string> to = new List<string>();
+            List<string> pieces = new List<string>();
             if (str==null)
             {
-                to = null;
+                pieces = null;
             }
             else
             {
-                var strs = str.Split( a);
+                var strs = str.Split( separator);
                 foreach (var p in strs)
                 {
                     if (p!=null)
                     {
-                        to.Add(p);
+                        pieces.Add(p);
                     }                
                 }
             }
-            return to;
+            return pieces;
         }
     }
 }
